@@ -2,6 +2,7 @@ using RealEstate.Models;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using Microsoft.EntityFrameworkCore;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;

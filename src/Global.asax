@@ -1,0 +1,1 @@
+<%@ Application Inherits="RealEstate.MvcApplication" Language="C#" %>
