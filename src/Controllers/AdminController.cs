@@ -131,6 +131,8 @@ namespace RealEstate.Controllers
         }
 
 
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult DeleteU()
         {
             if (Session["aid"] == null)
