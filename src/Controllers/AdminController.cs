@@ -52,7 +52,7 @@ namespace RealEstate.Controllers
                 
 
             }
-            catch (Exception)
+            catch (InvalidOperationException e) when (e.InnerException == null)
             {
                 this.ViewBag.Error = "Wrong Credentials!";
                 return View();
